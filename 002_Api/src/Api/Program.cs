@@ -1,0 +1,4 @@
+using Api;
+using Api.Extensions;
+
+WebApplication.CreateBuilder(args).CreateApi();
